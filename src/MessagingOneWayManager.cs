@@ -37,10 +37,9 @@ public class MessagingOneWayManager
 
             // The caller's collection is not copied. The returned Message shares it, so later
             // changes by the caller show up in message.RecipientUris.
-            Collection<string> to = recipients;
-            string messageId = messagingOneWayService.sendMessage(to, from, messageText);
+            string messageId = messagingOneWayService.sendMessage(recipients, from, messageText);
             Message message = new Message();
-            message.RecipientUris = to ;
+            message.RecipientUris = recipients;
             message.From = from;
             message.MessageText = messageText;
             message.MessageId = messageId;
@@ -82,12 +81,11 @@ public class MessagingOneWayManager
             ParameterValidation.ValidateCollectionAndElements("recipients", recipients);
             ParameterValidation.Validate("messageText", messageText);
 
-            Collection<string> to = recipients;
             // The sender sent here is the same text as the default of Message.From. That keeps the
             // returned Message consistent even though From is never assigned below.
-            string messageId = messagingOneWayService.sendMessage(to, "SYRIVO Web21C", messageText);
+            string messageId = messagingOneWayService.sendMessage(recipients, "SYRIVO Web21C", messageText);
             Message message = new Message();
-                message.RecipientUris = to;
+                message.RecipientUris = recipients;
                 message.MessageText = messageText;
                 message.MessageId = messageId;
             // From is left at the Message default, which matches the value passed to the service
@@ -123,8 +121,7 @@ public class MessagingOneWayManager
         {
             ParameterValidation.Validate("message", message);
 
-            Collection<string> to = message.RecipientUris;
-            string messageId = messagingOneWayService.sendMessage(to, message.From, message.MessageText);
+            string messageId = messagingOneWayService.sendMessage(message.RecipientUris, message.From, message.MessageText);
 
             // Overwrites any id left from an earlier send, so resending a Message replaces its id.
             message.MessageId = messageId;
@@ -147,12 +144,11 @@ public class MessagingOneWayManager
             ParameterValidation.Validate("messageText", messageText);
 			ParameterValidation.Validate("url", url);
 
-			Collection<string> to = recipients;
 			// The url is where the service posts delivery-status callbacks for this message. It is
 			// also kept on the returned Message.
-			string messageId = messagingOneWayService.sendMessageWithEventing(to, from, messageText, url);
+			string messageId = messagingOneWayService.sendMessageWithEventing(recipients, from, messageText, url);
             Message message = new Message();
-			message.RecipientUris = to;
+			message.RecipientUris = recipients;
 			message.From = from;
 			message.MessageText = messageText;
 			message.Url = url;
@@ -199,12 +195,11 @@ public class MessagingOneWayManager
 			ParameterValidation.Validate("messageText", messageText);
 			ParameterValidation.Validate("url", url);
 
-			Collection<string> to = recipients;
 			// Uses the same sender text as the Message.From default, so the returned Message
 			// reports the sender that was actually sent.
-			string messageId = messagingOneWayService.sendMessageWithEventing(to, "SYRIVO Web21C", messageText, url);
+			string messageId = messagingOneWayService.sendMessageWithEventing(recipients, "SYRIVO Web21C", messageText, url);
             Message message = new Message();
-			message.RecipientUris = to;
+			message.RecipientUris = recipients;
 			message.MessageText = messageText;
 			message.Url = url;
             message.MessageId = messageId;
