@@ -14,14 +14,12 @@ namespace SYRIVO.Sdk.Tests
 	/// </summary>
 	public class JobTests
 	{
-		private static readonly GatewayStub gateway;
-
 		/// <summary>
 		/// A static constructor, so the stand-in is sure to be listening before the first test runs.
 		/// </summary>
 		static JobTests()
 		{
-			gateway = new GatewayStub(new Uri(ConfigurationManager.AppSettings["MessagingOneWay"]).GetLeftPart(UriPartial.Authority) + "/");
+			new GatewayStub(new Uri(ConfigurationManager.AppSettings["MessagingOneWay"]).GetLeftPart(UriPartial.Authority) + "/");
 		}
 
 		private readonly MessagingOneWayManager manager = new MessagingOneWayManager();
